@@ -1,5 +1,4 @@
 using GeneXus.Http;
-using GeneXus.Programs;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.UI;
@@ -58,14 +57,14 @@ namespace GeneXus.Programs
 			lblTextblock25_Link = "";
 			edtavReferencias_Enabled = 0;
 			subGrid2_Allowcollapsing = 0;
-			this.subGrid2_Allowselection = 0;
+			subGrid2_Allowselection = 0;
 			// Even-row back colour for Grid2, given as a packed integer colour value.
 			subGrid2_Backcoloreven = 15792383;
 			subGrid2_Class = "WorkWith";
 			subGrid2_Backcolorstyle = 3;
 			subGrid2_Visible = 1;
 			subGrid1_Allowcollapsing = 0;
-			this.subGrid1_Allowselection = 0;
+			subGrid1_Allowselection = 0;
 			subGrid1_Width = 100;
 			subGrid1_Titlebackcolor = 4620980;
 			subGrid1_Class = "Grid";
